@@ -78,6 +78,7 @@ namespace EC调试助手.Tests
                     Assert.False(timer1.Enabled);
                     Ec.PumpUntil(() => timer1.Enabled);
                 });
+                Assert.True(timer1.Enabled);
                 string path = Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "AllRegLog_*.txt").Single();
                 try
                 {
