@@ -201,8 +201,8 @@ namespace EC调试助手
             return cpuIter;
         }
         /// <summary>
-        /// Major and minor are formatted as decimal numbers, so bytes 0x01 and 0x0A give "1.10". In
-        /// extended mode without 4E4F this still reads base-4 offsets 0 and 1.
+        /// Major and minor are formatted as decimal numbers, so bytes 0x01 and 0x0A give "1.10". Both
+        /// layouts read base-4 offsets 0 and 1, which the 4E4F path reaches at 0xC400 and 0xC401.
         /// </summary>
         public string GetEcVersion()
         {
@@ -226,8 +226,8 @@ namespace EC调试助手
                 uint ecVersionMaster; uint ecVersionSlave;
                 if (_use4E4F)
                 {
-                    ecVersionMaster = EcReadByte_4E4F_Direct(0xD100); // 53504 (0xD100) EC Master Version
-                    ecVersionSlave = EcReadByte_4E4F_Direct(0xD101);  // 53505 (0xD101) EC Slave Version
+                    ecVersionMaster = EcReadByte_4E4F_Direct(0xC400); // 50176 (0xC400) EC Master Version
+                    ecVersionSlave = EcReadByte_4E4F_Direct(0xC401);  // 50177 (0xC401) EC Slave Version
                 }
                 else
                 {

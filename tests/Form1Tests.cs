@@ -44,7 +44,8 @@ namespace EC调试助手.Tests
         [Fact]
         public void J2_EcVersionIsReadOnEveryTickWhileMonitoringIsOff()
         {
-            Ec.Poke(0xD100, 1, 10);
+            Ec.Poke(0xC400, 1, 10);
+            Ec.Poke(0xD100, 0x0F, 0xA0);               // Cell3, 不是版本
             using (var form = Ec.NewForm1())
             {
                 Ec.Tick(form);
