@@ -670,15 +670,15 @@ namespace EC调试助手
                 default:
                     string value1 = comboBox_Fan1Duty.Text.Trim();
                     if (value1 == string.Empty) { MessageBox.Show(IsEnglish ? "Please enter Fan Duty (0-100)" : "请输入FAN Duty，取值在0到100之间整数"); return; }
-                    Regex regex1 = new Regex(@"^\d+$");
+                    Regex regex1 = new Regex(@"^[0-9]+$");
                     if (!regex1.IsMatch(value1)) { MessageBox.Show(IsEnglish ? "Please enter an integer (0-100)" : "请输入0到100之间的整数"); comboBox_Fan1Duty.Text = ""; return; }
-                    // Accepts 1 to 100, so 0 is rejected. Convert parses the untrimmed text, which
-                    // Int32 parsing allows. Because MaxLength is 3, typed digits stay at or below
+                    // Accepts 1 to 100, so 0 is rejected. Convert parses the trimmed text, as Int32
+                    // parsing refuses a full-width space. Because MaxLength is 3, typed digits stay at or below
                     // 999 and cannot overflow.
-                    if (Convert.ToInt32(comboBox_Fan1Duty.Text) <= 100 && Convert.ToInt32(comboBox_Fan1Duty.Text) > 0)
+                    if (Convert.ToInt32(value1) <= 100 && Convert.ToInt32(value1) > 0)
                     {
-                        if (_use4E4F) { EcWriteByte_4E4F_Direct(0xC400 + fanMode, 0x01); EcWriteByte_4E4F_Direct(0xC400 + dutyAddr, (byte)Convert.ToInt32(comboBox_Fan1Duty.Text)); }
-                        else { EcWriteByte(0x04, fanMode, 0x01); EcWriteByte(0x04, dutyAddr, (byte)Convert.ToInt32(comboBox_Fan1Duty.Text)); }
+                        if (_use4E4F) { EcWriteByte_4E4F_Direct(0xC400 + fanMode, 0x01); EcWriteByte_4E4F_Direct(0xC400 + dutyAddr, (byte)Convert.ToInt32(value1)); }
+                        else { EcWriteByte(0x04, fanMode, 0x01); EcWriteByte(0x04, dutyAddr, (byte)Convert.ToInt32(value1)); }
                         MessageBox.Show(IsEnglish ? "Set Fan1 Duty to " + comboBox_Fan1Duty.Text + "%" : "设定 Fan1 Duty 等于 " + comboBox_Fan1Duty.Text + "%");
                     }
                     else { MessageBox.Show(IsEnglish ? "Please enter an integer (0-100)" : "请输入0到100之间的整数"); comboBox_Fan1Duty.Text = ""; return; }
@@ -714,12 +714,12 @@ namespace EC调试助手
                 default:
                     string value2 = comboBox_Fan2Duty.Text.Trim();
                     if (value2 == string.Empty) { MessageBox.Show(IsEnglish ? "Please enter Fan Duty (0-100)" : "请输入FAN Duty，取值在0到100之间整数"); comboBox_Fan2Duty.Text = ""; return; }
-                    Regex regex2 = new Regex(@"^\d+$");
+                    Regex regex2 = new Regex(@"^[0-9]+$");
                     if (!regex2.IsMatch(value2)) { MessageBox.Show(IsEnglish ? "Please enter an integer (0-100)" : "请输入0到100之间的整数"); comboBox_Fan2Duty.Text = ""; return; }
-                    if (Convert.ToInt32(comboBox_Fan2Duty.Text) <= 100 && Convert.ToInt32(comboBox_Fan2Duty.Text) > 0)
+                    if (Convert.ToInt32(value2) <= 100 && Convert.ToInt32(value2) > 0)
                     {
-                        if (_use4E4F) { EcWriteByte_4E4F_Direct(0xC400 + fanMode, 0x01); EcWriteByte_4E4F_Direct(0xC400 + dutyAddr, (byte)Convert.ToInt32(comboBox_Fan2Duty.Text)); }
-                        else { EcWriteByte(0x04, fanMode, 0x01); EcWriteByte(0x04, dutyAddr, (byte)Convert.ToInt32(comboBox_Fan2Duty.Text)); }
+                        if (_use4E4F) { EcWriteByte_4E4F_Direct(0xC400 + fanMode, 0x01); EcWriteByte_4E4F_Direct(0xC400 + dutyAddr, (byte)Convert.ToInt32(value2)); }
+                        else { EcWriteByte(0x04, fanMode, 0x01); EcWriteByte(0x04, dutyAddr, (byte)Convert.ToInt32(value2)); }
                         MessageBox.Show(IsEnglish ? "Set Fan2 Duty to " + comboBox_Fan2Duty.Text + "%" : "设定Fan2 Duty等于 " + comboBox_Fan2Duty.Text + "%");
                     }
                     else { MessageBox.Show(IsEnglish ? "Please enter an integer (0-100)" : "请输入0到100之间的整数"); comboBox_Fan2Duty.Text = ""; return; }
@@ -768,11 +768,10 @@ namespace EC调试助手
                 if (value == string.Empty) { MessageBox.Show(IsEnglish ? "Please enter valid current (64-6000 mA)" : "请输入有效电流值，范围在64 mA和 6000 mA之间"); textBox_SetCC.Text = ""; }
                 else
                 {
-                    Regex regex = new Regex(@"^\d+$");
+                    Regex regex = new Regex(@"^[0-9]+$");
                     if (!regex.IsMatch(value)) { MessageBox.Show(IsEnglish ? "Please enter an integer" : "请输入整数"); textBox_SetCC.Text = ""; }
-                    else if (Convert.ToInt32(textBox_SetCC.Text) < 6000 && Convert.ToInt32(textBox_SetCC.Text) >= 64)
+                    else if (int.TryParse(value, out int num) && num < 6000 && num >= 64)
                     {
-                        int num = Convert.ToInt32(textBox_SetCC.Text);
                         if (_isLegacyProject) {
                             if (_use4E4F) { EcWriteByte_4E4F_Direct(0xC4B3, (byte)(num & 0xFF)); EcWriteByte_4E4F_Direct(0xC4B4, (byte)((num & 0xFF00) >> 8)); }
                             else { EcWriteByte(0x04, 0xB3, (byte)(num & 0xFF)); EcWriteByte(0x04, 0xB4, (byte)((num & 0xFF00) >> 8)); }
@@ -802,11 +801,10 @@ namespace EC调试助手
                 if (value == string.Empty) { MessageBox.Show(IsEnglish ? "Please enter valid voltage (8400 or 13200 mV)" : "请根据电池类型，输入有效电压值，取值为8400 mV或者13200 mV"); textBox_SetCV.Text = ""; }
                 else
                 {
-                    Regex regex = new Regex(@"^\d+$");
+                    Regex regex = new Regex(@"^[0-9]+$");
                     if (!regex.IsMatch(value)) { MessageBox.Show(IsEnglish ? "Please enter an integer" : "请输入整数"); textBox_SetCV.Text = ""; }
-                    else if (Convert.ToInt32(textBox_SetCV.Text) <= 14000 && Convert.ToInt32(textBox_SetCV.Text) >= 8000)
+                    else if (int.TryParse(value, out int num) && num <= 14000 && num >= 8000)
                     {
-                        int num = Convert.ToInt32(textBox_SetCV.Text);
                         if (_isLegacyProject) {
                             if (_use4E4F) { EcWriteByte_4E4F_Direct(0xC4B1, (byte)(num & 0xFF)); EcWriteByte_4E4F_Direct(0xC4B2, (byte)((num & 0xFF00) >> 8)); }
                             else { EcWriteByte(0x04, 0xB1, (byte)(num & 0xFF)); EcWriteByte(0x04, 0xB2, (byte)((num & 0xFF00) >> 8)); }
@@ -836,11 +834,10 @@ namespace EC调试助手
                 if (value == string.Empty) { MessageBox.Show(IsEnglish ? "Please enter valid input current limit" : "请根据适配器规格，输入有效限流值"); textBox_SetIC.Text = ""; }
                 else
                 {
-                    Regex regex = new Regex(@"^\d+$");
+                    Regex regex = new Regex(@"^[0-9]+$");
                     if (!regex.IsMatch(value)) { MessageBox.Show(IsEnglish ? "Please enter an integer" : "请输入整数"); textBox_SetIC.Text = ""; }
-                    else if (Convert.ToInt32(textBox_SetIC.Text) <= 4000 && Convert.ToInt32(textBox_SetIC.Text) >= 0)
+                    else if (int.TryParse(value, out int num) && num <= 4000 && num >= 0)
                     {
-                        int num = Convert.ToInt32(textBox_SetIC.Text);
                         if (_isLegacyProject) {
                             if (_use4E4F) { EcWriteByte_4E4F_Direct(0xC4B5, (byte)(num & 0xFF)); EcWriteByte_4E4F_Direct(0xC4B6, (byte)((num & 0xFF00) >> 8)); }
                             else { EcWriteByte(0x04, 0xB5, (byte)(num & 0xFF)); EcWriteByte(0x04, 0xB6, (byte)((num & 0xFF00) >> 8)); }

@@ -135,6 +135,9 @@ namespace EC调试助手.Tests
                 combo.Text = "77";
                 Ec.Messages(() => Ec.Click(form, "button_Fan1Duty"));
                 Assert.Equal(new byte[] { 1, 77 }, Ec.Peek(0xC4A0, 2));
+                combo.Text = "60\u3000";                // 输入法的全角空格
+                Ec.Messages(() => Ec.Click(form, "button_Fan1Duty"));
+                Assert.Equal(new byte[] { 1, 60 }, Ec.Peek(0xC4A0, 2));
                 Ec.Click(form, "button_Fan1Clear");
                 Assert.Equal(new byte[] { 0, 0 }, Ec.Peek(0xC4A0, 2));
                 Assert.Equal("", combo.Text);
@@ -162,7 +165,7 @@ namespace EC调试助手.Tests
                 Ec.Poke(0xC4A0, 0, 0);
                 var combo = Ec.Get<ComboBox>(form, "comboBox_Fan1Duty");
                 foreach (var (text, message) in new[] { ("", "请输入FAN Duty，取值在0到100之间整数"), ("5a", "请输入0到100之间的整数"),
-                                                        ("0", "请输入0到100之间的整数"), ("101", "请输入0到100之间的整数") })
+                                                        ("0", "请输入0到100之间的整数"), ("101", "请输入0到100之间的整数"), ("１０", "请输入0到100之间的整数") })
                 {
                     combo.Text = text;
                     Assert.Equal(new[] { message }, Ec.Messages(() => Ec.Click(form, "button_Fan1Duty")));
@@ -214,7 +217,8 @@ namespace EC调试助手.Tests
                     ("SetCC", "", "请输入有效电流值，范围在64 mA和 6000 mA之间"), ("SetCC", "1.5", "请输入整数"),
                     ("SetCC", "63", "请输入64 到 6000 之间的整数"), ("SetCC", "6000", "请输入64 到 6000 之间的整数"),
                     ("SetCV", "7999", "警告：输入数据过大，请根据电池规格，输入有效充电电压值"), ("SetCV", "14001", "警告：输入数据过大，请根据电池规格，输入有效充电电压值"),
-                    ("SetIC", "4001", "请根据适配器规格，输入有效限流值，范围小于4000mA"), ("SetIC", "-1", "请输入整数") })
+                    ("SetIC", "4001", "请根据适配器规格，输入有效限流值，范围小于4000mA"), ("SetIC", "-1", "请输入整数"),
+                    ("SetCC", "99999999999", "请输入64 到 6000 之间的整数"), ("SetCV", "１２６００", "请输入整数") })
                 {
                     Ec.Get<TextBox>(form, "textBox_" + name).Text = text;
                     Assert.Equal(new[] { message }, Ec.Messages(() => Ec.Click(form, "button_" + name)));
