@@ -861,10 +861,11 @@ namespace EC调试助手
 
         private void button_battery_monitor_Click(object sender, EventArgs e)
         {
-            // Every click opens a new window. Only the newest is kept here, so only that one is
-            // paused and resumed during a dump and receives language changes.
-            _form2Instance = new Form2(this);
+            // Only one window is kept here, paused and resumed during a dump and given language
+            // changes, so a click while it is open brings it to the front instead of opening another.
+            if (_form2Instance == null || _form2Instance.IsDisposed) _form2Instance = new Form2(this);
             _form2Instance.Show();
+            _form2Instance.Activate();
         }
 
         private void button_IO_Click(object sender, EventArgs e)
@@ -911,8 +912,9 @@ namespace EC调试助手
 
         private void button_FanLog_Click(object sender, EventArgs e)
         {
-            _form3Instance = new Form3(this);
+            if (_form3Instance == null || _form3Instance.IsDisposed) _form3Instance = new Form3(this);
             _form3Instance.Show();
+            _form3Instance.Activate();
         }
 
         /// <summary>
@@ -1003,8 +1005,9 @@ namespace EC调试助手
 
         private void button_ECRegister_Click(object sender, EventArgs e)
         {
-            _form4Instance = new Form4(this);
+            if (_form4Instance == null || _form4Instance.IsDisposed) _form4Instance = new Form4(this);
             _form4Instance.Show();
+            _form4Instance.Activate();
         }
 
         /// <summary>

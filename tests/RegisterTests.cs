@@ -71,14 +71,20 @@ namespace EC调试助手.Tests
             Ec.PokeSio(0x19, 0xFF, 0xEF);
             using (var form = Ec.NewForm1())
             {
+                // 监控窗口各按两次: 打开着的每个都要随 dump 暂停
+                foreach (string button in new[] { "button_battery_monitor", "button_battery_monitor", "button_FanLog", "button_FanLog" })
+                    Ec.Click(form, button);
+                var monitors = Application.OpenForms.Cast<Form>().Where(f => f is Form2 || f is Form3).ToList();
                 var timer1 = Ec.Get<Timer>(form, "timer1");
                 var messages = Ec.Messages(() =>
                 {
                     Ec.Click(form, "button_Ecdump");
                     Assert.False(timer1.Enabled);
+                    Assert.All(monitors, m => Assert.False(Ec.Get<Timer>(m, "timer1").Enabled));
                     Ec.PumpUntil(() => timer1.Enabled);
                 });
                 Assert.True(timer1.Enabled);
+                monitors.ForEach(m => m.Close());
                 string path = Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "AllRegLog_*.txt").Single();
                 try
                 {
