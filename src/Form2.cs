@@ -304,8 +304,9 @@ namespace EC调试助手
                 }
                 catch (Exception ex)
                 {
-                    // Logging stays on after a failure, so the next tick tries the same file
-                    // again.
+                    // Logging stops before the box opens, so the ticks that run while it is open
+                    // stack no further boxes. Start again picks a new file.
+                    button2_Click(sender, e);
                     MessageBox.Show("Error saving logs: " + ex.Message);
                 }
             }

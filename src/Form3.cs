@@ -217,6 +217,9 @@ string BatSenTemp, string Fan1Rpm, string Fan2Rpm, string dcr6, string dcr7)
                 }
                 catch (Exception ex)
                 {
+                    // Logging stops before the box opens, so the ticks that run while it is open
+                    // stack no further boxes.
+                    button2_Click(sender, e);
                     MessageBox.Show("Error saving logs: " + ex.Message);
                 }
             }

@@ -76,5 +76,24 @@ namespace EC调试助手.Tests
                 }
             }
         }
+
+        [Fact]
+        public void LoggingStopsWithOneMessageWhenTheCsvCannotBeWritten()
+        {
+            using (var form = Ec.NewForm1())
+            {
+                Ec.Click(form, "button_battery_monitor");
+                Ec.Click(form, "button_FanLog");
+                using (var battery = Ec.Get<Form2>(form, "_form2Instance"))
+                using (var fan = Ec.Get<Form3>(form, "_form3Instance"))
+                    foreach (var (monitor, start) in new (Form, string)[] { (battery, "button_StartLoggin"), (fan, "button_start") })
+                    {
+                        Ec.Click(monitor, start);
+                        Directory.CreateDirectory(Ec.Get<string>(monitor, "filePath")); // 同名目录占住 CSV 文件名
+                        Assert.Single(Ec.Messages(() => { Ec.Tick(monitor); Ec.Tick(monitor); }));
+                        Assert.True(Ec.Get<Button>(monitor, start).Enabled);
+                    }
+            }
+        }
     }
 }
