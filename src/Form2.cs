@@ -24,6 +24,10 @@ namespace EC调试助手
         /// on-screen list.
         /// </summary>
         private bool Logging_enable = false; // 对应旧项目的输出使能
+        /// <summary>
+        /// One Arial font shared by every data row, so a tick creates no new font.
+        /// </summary>
+        private static readonly Font itemFont = new Font("Arial", 10, FontStyle.Regular);
 
         public Form2(Form1 mainForm)
         {
@@ -100,7 +104,7 @@ namespace EC调试助手
             listViewLog.Items.Add(emptyLine);
 
             // 对应旧项目：设置第一行Font为Arial
-            item.Font = new Font("Arial", 10, FontStyle.Regular);
+            item.Font = itemFont;
 
             // 确保可见
             listViewLog.Items[listViewLog.Items.Count - 1].EnsureVisible();

@@ -21,6 +21,10 @@ namespace EC调试助手
 
         private bool Logging_enable = false;
         /// <summary>
+        /// One Arial font shared by every data row, so a tick creates no new font.
+        /// </summary>
+        private static readonly Font itemFont = new Font("Arial", 10, FontStyle.Regular);
+        /// <summary>
         /// Remembered so the Start and Stop handlers can caption the start button in the current
         /// language. Any value other than "中文" means English.
         /// </summary>
@@ -98,7 +102,7 @@ string BatSenTemp, string Fan1Rpm, string Fan2Rpm, string dcr6, string dcr7)
             listViewLog.Items.Add(emptyLine);
 
             // 对应旧项目：设置第一行Font为Arial
-            item.Font = new Font("Arial", 10, FontStyle.Regular);
+            item.Font = itemFont;
 
             // 确保可见
             listViewLog.Items[listViewLog.Items.Count - 1].EnsureVisible();
