@@ -16,7 +16,7 @@ namespace EC调试助手.Tests
         }
 
         [Fact]
-        public void J1_StartDetectsLayoutAppliesPortPairAndRestoresLanguage()
+        public void StartDetectsLayoutAppliesPortPairAndRestoresLanguage()
         {
             SetLanguage("English");
             Ec.Poke(0x1060, 0);
@@ -42,7 +42,7 @@ namespace EC调试助手.Tests
         }
 
         [Fact]
-        public void J2_EcVersionIsReadOnEveryTickWhileMonitoringIsOff()
+        public void EcVersionIsReadOnEveryTickWhileMonitoringIsOff()
         {
             Ec.Poke(0xC400, 1, 10);
             Ec.Poke(0xD100, 0x0F, 0xA0);               // Cell3, 不是版本
@@ -55,7 +55,7 @@ namespace EC调试助手.Tests
         }
 
         [Fact]
-        public void J3_StartFillsTheBoxesFromTheEcAndStopBlanksThem()
+        public void StartFillsTheBoxesFromTheEcAndStopBlanksThem()
         {
             Ec.Poke(0xC480, 0x03);                     // 电池在位、充电
             Ec.Poke(0xC484, 0x68, 0x10);               // 设计容量 4200
@@ -124,7 +124,7 @@ namespace EC调试助手.Tests
         }
 
         [Fact]
-        public void J4_Fan1DutyWritesModeAndDutyAndClearWritesZeros()
+        public void Fan1DutyWritesModeAndDutyAndClearWritesZeros()
         {
             using (var form = Ec.NewForm1())
             {
@@ -145,7 +145,7 @@ namespace EC调试助手.Tests
         }
 
         [Fact]
-        public void J5_Fan2DutyWritesModeAndDutyAndClearWritesZeros()
+        public void Fan2DutyWritesModeAndDutyAndClearWritesZeros()
         {
             using (var form = Ec.NewForm1())
             {
@@ -187,21 +187,21 @@ namespace EC调试助手.Tests
         }
 
         [Fact]
-        public void J6_ChargingCurrentSetAndClear()
+        public void ChargingCurrentSetAndClear()
         {
             using (var form = Ec.NewForm1())
                 SetThenClear(form, "SetCC", "1500", 0xD114, 0xDC, 0x05, "设定 充电电流 等于 1500mA");
         }
 
         [Fact]
-        public void J7_ChargingVoltageSetAndClear()
+        public void ChargingVoltageSetAndClear()
         {
             using (var form = Ec.NewForm1())
                 SetThenClear(form, "SetCV", "12600", 0xD112, 0x38, 0x31, "设定 充电电压 等于 12600mV");
         }
 
         [Fact]
-        public void J8_InputCurrentSetAndClear()
+        public void InputCurrentSetAndClear()
         {
             using (var form = Ec.NewForm1())
                 SetThenClear(form, "SetIC", "3000", 0xD116, 0xB8, 0x0B, "设定 输入限流 等于 3000mA");
@@ -259,7 +259,7 @@ namespace EC调试助手.Tests
         [Theory]
         [InlineData(false, 0xD114)]
         [InlineData(true, 0xC4B3)]
-        public void J9_OtherPortPairSendsReadsAndWritesThroughIt(bool legacy, int chargeCurrentAddr)
+        public void OtherPortPairSendsReadsAndWritesThroughIt(bool legacy, int chargeCurrentAddr)
         {
             Ec.Poke(0xC400, 2, 5);
             using (var form = Ec.NewForm1(legacy))
@@ -279,7 +279,7 @@ namespace EC调试助手.Tests
         }
 
         [Fact]
-        public void J10_LanguageAppliesToOpenWindowsAndIsRestoredNextStart()
+        public void LanguageAppliesToOpenWindowsAndIsRestoredNextStart()
         {
             try
             {

@@ -34,7 +34,7 @@ namespace EC调试助手.Tests
         }
 
         [Fact]
-        public void J11_BatteryMonitorLogsEachTickWhileLogging()
+        public void BatteryMonitorLogsEachTickWhileLogging()
         {
             Ec.Poke(0xC480, 0x01);
             Ec.Poke(0xC488, 0x70, 0x17);                // 满充 6000
@@ -57,7 +57,7 @@ namespace EC调试助手.Tests
         }
 
         [Fact]
-        public void J12_FanMonitorLogsEachTickWithDcr6AndDcr7()
+        public void FanMonitorLogsEachTickWithDcr6AndDcr7()
         {
             Ec.Poke(0xC472, 45, 30, 0, 0, 50, 51, 40, 70); // CPU Sensor, 环境, -, -, 充电, PD, 电池, DTS
             Ec.Poke(0xC49A, 0x0B, 0xB8, 0x0C, 0x80);      // FAN1 3000, FAN2 3200

@@ -26,7 +26,7 @@ namespace EC调试助手.Tests
         }
 
         [Fact]
-        public void J13_RegisterViewerShowsSectionsLdnsAndClickedOffset()
+        public void RegisterViewerShowsSectionsLdnsAndClickedOffset()
         {
             Ec.Poke(0x1A00, 0x5A);
             Ec.Poke(0x1AFF, 0xA5);
@@ -64,7 +64,7 @@ namespace EC调试助手.Tests
         }
 
         [Fact]
-        public void J14_EcDumpWritesTheFileBesideTheProgramAndResumesPollers()
+        public void EcDumpWritesTheFileBesideTheProgramAndResumesPollers()
         {
             Ec.Poke(0x1023, 0xAB);
             Ec.Poke(0xC1F0, 0xCD);
