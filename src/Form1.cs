@@ -335,7 +335,7 @@ namespace EC调试助手
             label_EcVersion.Text = GetEcVersion();
             if (EcRedy)
             {
-                // 1. 读取状态
+                // 读取状态
                 uint batteryStatus;
                 if (_isLegacyProject) {
                     if (_use4E4F) batteryStatus = EcReadByte_4E4F_Direct(0xC480);
@@ -429,7 +429,7 @@ namespace EC调试助手
                     textBox_InputC.Text = vinput.ToString() + " mA"; textBox_MinV.Text = maver.ToString() + " mV";
                 }
 
-                // 2. 电池信息
+                // 电池信息
                 uint design_L, design_H, relative_L, relative_H, full_L, full_H, DV_L, DV_H, CV_L, CV_H, curr_L, curr_H;
                 if (_isLegacyProject) {
                     if (_use4E4F) {
@@ -474,7 +474,7 @@ namespace EC调试助手
                 textBox_DC.Text = design.ToString() + " mAH"; textBox_RC.Text = relative.ToString() + " mAH";
                 textBox_FC.Text = full.ToString() + " mAH"; textBox_DV.Text = DV.ToString() + " mV"; textBox_CV.Text = CV.ToString() + " mV";
 
-                // 4. 充放电速率（按状态位决定正负）
+                // 充放电速率（按状态位决定正负）
                 uint AbsoluteSoc;
                 // 0xC400 + 128 is 0xC480, the same status byte read at the top of the tick. It is
                 // read again here, so it can differ if the EC changed it in between.
@@ -483,7 +483,7 @@ namespace EC调试助手
                 if ((AbsoluteSoc & 0x01) == 0x00) textBox_ChargingRate.Text = "- " + currentASingned.ToString() + " mA";
                 else textBox_ChargingRate.Text = currentASingned.ToString() + " mA";
 
-                // 5. Cell电压
+                // Cell电压
                 uint Cell1_H, Cell1_L, Cell2_H, Cell2_L, Cell3_H, Cell3_L;
                 if (_isLegacyProject) {
                     if (_use4E4F) {
@@ -515,7 +515,7 @@ namespace EC调试助手
                 textBox3_Cell3Voltage.Text = cell3.ToString() + " mV";
                 textBox2_Cell2Voltage.Text = cell2.ToString() + " mV";
                 textBox1_Cell1Voltage.Text = cell1.ToString() + " mV";
-                // 3. RSOC / PMU / 温度 / 风扇 探测
+                // RSOC / PMU / 温度 / 风扇 探测
                 if (_use4E4F) AbsoluteSoc = EcReadByte_4E4F_Direct(0xC400 + (_isLegacyProject ? 147 : 147));
                 else AbsoluteSoc = _isLegacyProject ? EcReadByte(0x04, 0x93) : EcReadByte(0x04, 0x93);
                 textBox_RSOC.Text = AbsoluteSoc.ToString() + " %";

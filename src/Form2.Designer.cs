@@ -33,7 +33,6 @@ namespace EC调试助手
             base.Dispose(disposing);
         }
 
-        // 对应旧项目Form2.InitializeComponent()的ListView部分
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
@@ -55,7 +54,7 @@ namespace EC调试助手
             this.SuspendLayout();
 
             // 
-            // listViewLog - 对应旧项目的ListView配置
+            // listViewLog
             // 
             this.listViewLog.Columns.AddRange(new ColumnHeader[] {
                 this.CTime,
@@ -76,7 +75,7 @@ namespace EC调试助手
             this.listViewLog.View = System.Windows.Forms.View.Details;
 
             // 
-            // Column headers - 对应旧项目的列标题
+            // Column headers
             // 
             this.CTime.Text = "Time";
             this.CTime.Width = 140;
@@ -106,7 +105,7 @@ namespace EC调试助手
             this.CRsoc.Width = 70;
 
             // 
-            // button_StartLoggin - 对应旧项目的开始按钮
+            // button_StartLoggin
             // 
             this.button_StartLoggin.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.button_StartLoggin.Location = new System.Drawing.Point(140, 425);
@@ -118,7 +117,7 @@ namespace EC调试助手
             this.button_StartLoggin.Click += new System.EventHandler(this.button1_Click);
 
             // 
-            // button_StopLogging - 对应旧项目的停止按钮
+            // button_StopLogging
             // 
             this.button_StopLogging.Enabled = false;
             this.button_StopLogging.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
@@ -131,14 +130,14 @@ namespace EC调试助手
             this.button_StopLogging.Click += new System.EventHandler(this.button2_Click);
 
             // 
-            // timer1 - 对应旧项目的定时器
+            // timer1
             // 
             this.timer1.Enabled = true;
             this.timer1.Interval = 1000;
             this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
 
             // 
-            // Form2 - 对应旧项目Form2的基本设置
+            // Form2
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -150,7 +149,7 @@ namespace EC调试助手
             this.MaximizeBox = false;
             this.Name = "Form2";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "电池监控"; // 对应旧项目的标题
+            this.Text = "电池监控";
             this.Load += new System.EventHandler(this.Form2_Load);
             this.ResumeLayout(false);
         }

@@ -23,7 +23,7 @@ namespace EC调试助手
         /// Checked on every tick. Turning it off stops the CSV writes but not the polling or the
         /// on-screen list.
         /// </summary>
-        private bool Logging_enable = false; // 对应旧项目的输出使能
+        private bool Logging_enable = false;
         /// <summary>
         /// One Arial font shared by every data row, so a tick creates no new font.
         /// </summary>
@@ -80,7 +80,6 @@ namespace EC调试助手
         }
 
 
-        // 对应旧项目的 AddBatteryLog 方法
         private void AddBatteryLog(DateTime time, string powerStatus, string currentVoltage,
             string cell1, string cell2, string cell3, string remainCap, string fullCap, string rsoc)
         {
@@ -103,14 +102,13 @@ namespace EC调试助手
             ListViewItem emptyLine = new ListViewItem("");
             listViewLog.Items.Add(emptyLine);
 
-            // 对应旧项目：设置第一行Font为Arial
+            // 设置第一行Font为Arial
             item.Font = itemFont;
 
             // 确保可见
             listViewLog.Items[listViewLog.Items.Count - 1].EnsureVisible();
         }
 
-        // 对应旧项目的 timer1_Tick
         private void timer1_Tick(object sender, EventArgs e)
         {
             // Polls the controller once per timer interval (1000 ms in the designer) and appends
@@ -267,7 +265,7 @@ namespace EC调试助手
             else if ((r_status & 0x02) == 0x02) powerStatus = "电池放电";
             else powerStatus = "无电池";
 
-            // 添加到ListView - 对应旧项目的AddBatteryLog调用
+            // 添加到ListView
             AddBatteryLog(DateTime.Now, powerStatus,
                 r_remainCapH.ToString() + "mV",
                 ((uint)r_cell3H).ToString() + " mV",
@@ -277,7 +275,7 @@ namespace EC调试助手
                 ((uint)r_fullCapH).ToString() + "mAH",
                 r_rsoc.ToString() + "%");
 
-            // 对应旧项目的保存逻辑 - 使用持久文件名
+            // 保存逻辑 - 使用持久文件名
             List<LogEntry> logEntries = new List<LogEntry>
             {
                 new LogEntry
@@ -316,7 +314,7 @@ namespace EC调试助手
             }
         }
 
-        // 对应旧项目的 button1_Click 开始记录
+        // 开始记录
         private void button1_Click(object sender, EventArgs e)
         {
             // Wired to button_StartLoggin in the designer. Each Start picks a new file name. The
@@ -329,7 +327,7 @@ namespace EC调试助手
             filePath = string.Format("Battery_logs_{0:yyyy-MM-dd_HH-mm-ss}.csv", DateTime.Now);
         }
 
-        // 对应旧项目的 button2_Click 停止记录
+        // 停止记录
         private void button2_Click(object sender, EventArgs e)
         {
             // The path is kept, and the next Start replaces it.
@@ -356,7 +354,7 @@ namespace EC调试助手
             }
         }
 
-        // 停止计时器 - 对应旧项目的StopTimer()
+        // 停止计时器
         public void StopTimer()
         {
             // The designer enables timer1, so polling runs from creation until this is called.

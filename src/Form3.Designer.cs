@@ -19,7 +19,6 @@ namespace EC调试助手
             base.Dispose(disposing);
         }
 
-        // 对应旧项目Form3.InitializeComponent()的部分
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
@@ -41,7 +40,7 @@ namespace EC调试助手
             this.SuspendLayout();
 
             // 
-            // button_start - 对应旧项目的开始按钮
+            // button_start
             // 
             this.button_start.Location = new System.Drawing.Point(130, 425);
             this.button_start.Name = "button_start";
@@ -52,7 +51,7 @@ namespace EC调试助手
             this.button_start.Click += new System.EventHandler(this.button1_Click);
 
             // 
-            // button_stop - 对应旧项目的停止按钮
+            // button_stop
             // 
             this.button_stop.Location = new System.Drawing.Point(468, 425);
             this.button_stop.Name = "button_stop";
@@ -63,14 +62,14 @@ namespace EC调试助手
             this.button_stop.Click += new System.EventHandler(this.button2_Click);
 
             // 
-            // timer1 - 对应旧项目的定时器
+            // timer1
             // 
             this.timer1.Enabled = true;
             this.timer1.Interval = 2000;
             this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
 
             // 
-            // listViewLog - 对应旧项目的ListView
+            // listViewLog
             // 
             this.listViewLog.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
                 this.CTime,
@@ -93,7 +92,7 @@ namespace EC调试助手
             this.listViewLog.View = System.Windows.Forms.View.Details;
 
             // 
-            // Column headers - 对应旧项目的列标题
+            // Column headers
             // 
             this.CTime.Text = "Time";
             this.CTime.Width = 140;
@@ -129,7 +128,7 @@ namespace EC调试助手
             this.CDCR7.Width = 80;
 
             // 
-            // Form3 - 对应旧项目Form3的基本设置
+            // Form3
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -138,7 +137,7 @@ namespace EC调试助手
             this.Controls.Add(this.button_stop);
             this.Controls.Add(this.button_start);
             this.Name = "Form3";
-            this.Text = "迈迪杰EC助手 v2.4 - 风扇监控 "; // 对应旧项目的标题
+            this.Text = "迈迪杰EC助手 v2.4 - 风扇监控 ";
             this.ResumeLayout(false);
         }
 

@@ -101,7 +101,7 @@ string BatSenTemp, string Fan1Rpm, string Fan2Rpm, string dcr6, string dcr7)
             ListViewItem emptyLine = new ListViewItem("");
             listViewLog.Items.Add(emptyLine);
 
-            // 对应旧项目：设置第一行Font为Arial
+            // 设置第一行Font为Arial
             item.Font = itemFont;
 
             // 确保可见
@@ -228,7 +228,7 @@ string BatSenTemp, string Fan1Rpm, string Fan2Rpm, string dcr6, string dcr7)
                 }
             }
 
-            // 添加到ListView - 对应旧项目的AddBatteryLog调用
+            // 添加到ListView
             AddBatteryLog(DateTime.Now, CpuDtsTemp.ToString(), CpuSenTemp.ToString(), AmbientSenTemp.ToString(), ChargerSenTemp.ToString(), PdSenTemp.ToString(), BatSenTemp.ToString(),
               Fan1Rpm.ToString(), Fan2Rpm.ToString(), dcr6.ToString(), dcr7.ToString());
 
