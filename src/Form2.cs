@@ -115,9 +115,9 @@ namespace EC调试助手
             // one row.
             uint r_rsoc;
             byte r_status;
-            uint r_remainCapL, r_remainCapH, r_fullCapL, r_fullCapH;
-            uint r_currVoltL, r_currVoltH;
-            uint r_cell1L, r_cell1H, r_cell2L, r_cell2H, r_cell3L, r_cell3H;
+            uint r_designVolt, r_currVolt, r_remainCap, r_fullCap;
+            uint r_current;
+            uint r_cell1, r_cell2, r_cell3;
 
             // Both project modes read the same addresses for status, RSOC, voltage and capacities.
             // They differ only in where the three cell voltages come from.
@@ -129,64 +129,64 @@ namespace EC调试助手
                     // path, e.g. 0xC493 here and 0x93 below.
                     r_rsoc = form1.EcReadByte_4E4F_Direct(0xC493);
                     r_status = (byte)form1.EcReadByte_4E4F_Direct(0xC480);
-                    uint r_remainCapLow = form1.EcReadByte_4E4F_Direct(0xC486);
-                    uint r_remainCapHigh = form1.EcReadByte_4E4F_Direct(0xC487);
+                    uint r_designVoltL = form1.EcReadByte_4E4F_Direct(0xC486);
+                    uint r_designVoltH = form1.EcReadByte_4E4F_Direct(0xC487);
                     // For these pairs the lower address holds the low byte. Example: 0x86 = 0x68
                     // and 0x87 = 0x10 give 0x1068 = 4200. Masking the high byte to 8 bits keeps
                     // the result within 0..65535.
-                    r_remainCapL = ((r_remainCapHigh & 0xFF) << 8) + r_remainCapLow;
-                    uint r_remainCap1L = form1.EcReadByte_4E4F_Direct(0xC491);
-                    uint r_remainCap1H = form1.EcReadByte_4E4F_Direct(0xC492);
-                    r_remainCapH = ((r_remainCap1H & 0xFF) << 8) + r_remainCap1L;
-                    uint r_remainCap2L = form1.EcReadByte_4E4F_Direct(0xC48F);
-                    uint r_remainCap2H = form1.EcReadByte_4E4F_Direct(0xC490);
-                    r_fullCapL = ((r_remainCap2H & 0xFF) << 8) + r_remainCap2L;
-                    uint r_remainCap3L = form1.EcReadByte_4E4F_Direct(0xC488);
-                    uint r_remainCap3H = form1.EcReadByte_4E4F_Direct(0xC489);
-                    r_fullCapH = ((r_remainCap3H & 0xFF) << 8) + r_remainCap3L;
-                    uint r_remainCap4L = form1.EcReadByte_4E4F_Direct(0xC48D);
-                    uint r_remainCap4H = form1.EcReadByte_4E4F_Direct(0xC48E);
-                    r_currVoltL = ((r_remainCap4H & 0xFF) << 8) + r_remainCap4L;
-                    uint r_remainCap5L = form1.EcReadByte_4E4F_Direct(0xC4F1);
-                    uint r_remainCap5H = form1.EcReadByte_4E4F_Direct(0xC4F0);
+                    r_designVolt = ((r_designVoltH & 0xFF) << 8) + r_designVoltL;
+                    uint r_currVoltL = form1.EcReadByte_4E4F_Direct(0xC491);
+                    uint r_currVoltH = form1.EcReadByte_4E4F_Direct(0xC492);
+                    r_currVolt = ((r_currVoltH & 0xFF) << 8) + r_currVoltL;
+                    uint r_remainCapL = form1.EcReadByte_4E4F_Direct(0xC48F);
+                    uint r_remainCapH = form1.EcReadByte_4E4F_Direct(0xC490);
+                    r_remainCap = ((r_remainCapH & 0xFF) << 8) + r_remainCapL;
+                    uint r_fullCapL = form1.EcReadByte_4E4F_Direct(0xC488);
+                    uint r_fullCapH = form1.EcReadByte_4E4F_Direct(0xC489);
+                    r_fullCap = ((r_fullCapH & 0xFF) << 8) + r_fullCapL;
+                    uint r_currentL = form1.EcReadByte_4E4F_Direct(0xC48D);
+                    uint r_currentH = form1.EcReadByte_4E4F_Direct(0xC48E);
+                    r_current = ((r_currentH & 0xFF) << 8) + r_currentL;
+                    uint r_cell3L = form1.EcReadByte_4E4F_Direct(0xC4F1);
+                    uint r_cell3H = form1.EcReadByte_4E4F_Direct(0xC4F0);
                     // The cell pairs run the other way: the lower address holds the high byte. For
                     // example, 0xC4F0 = 0x10 and 0xC4F1 = 0x68 give 4200.
-                    r_cell1H = ((r_remainCap5H & 0xFF) << 8) + r_remainCap5L;
-                    uint r_remainCap6L = form1.EcReadByte_4E4F_Direct(0xC4F3);
-                    uint r_remainCap6H = form1.EcReadByte_4E4F_Direct(0xC4F2);
-                    r_cell2H = ((r_remainCap6H & 0xFF) << 8) + r_remainCap6L;
-                    uint r_remainCap7L = form1.EcReadByte_4E4F_Direct(0xC4F5);
-                    uint r_remainCap7H = form1.EcReadByte_4E4F_Direct(0xC4F4);
-                    r_cell3H = ((r_remainCap7H & 0xFF) << 8) + r_remainCap7L;
+                    r_cell3 = ((r_cell3H & 0xFF) << 8) + r_cell3L;
+                    uint r_cell2L = form1.EcReadByte_4E4F_Direct(0xC4F3);
+                    uint r_cell2H = form1.EcReadByte_4E4F_Direct(0xC4F2);
+                    r_cell2 = ((r_cell2H & 0xFF) << 8) + r_cell2L;
+                    uint r_cell1L = form1.EcReadByte_4E4F_Direct(0xC4F5);
+                    uint r_cell1H = form1.EcReadByte_4E4F_Direct(0xC4F4);
+                    r_cell1 = ((r_cell1H & 0xFF) << 8) + r_cell1L;
                 }
                 else
                 {
                     r_rsoc = form1.EcReadByte(0x93);
                     r_status = form1.EcReadByte(0x80);
-                    uint r_remainCapLow = form1.EcReadByte(0x86);
-                    uint r_remainCapHigh = form1.EcReadByte(0x87);
-                    r_remainCapL = ((r_remainCapHigh & 0xFF) << 8) + r_remainCapLow;
-                    uint r_remainCap1L = form1.EcReadByte(0x91);
-                    uint r_remainCap1H = form1.EcReadByte(0x92);
-                    r_remainCapH = ((r_remainCap1H & 0xFF) << 8) + r_remainCap1L;
-                    uint r_remainCap2L = form1.EcReadByte(0x8F);
-                    uint r_remainCap2H = form1.EcReadByte(0x90);
-                    r_fullCapL = ((r_remainCap2H & 0xFF) << 8) + r_remainCap2L;
-                    uint r_remainCap3L = form1.EcReadByte(0x88);
-                    uint r_remainCap3H = form1.EcReadByte(0x89);
-                    r_fullCapH = ((r_remainCap3H & 0xFF) << 8) + r_remainCap3L;
-                    uint r_remainCap4L = form1.EcReadByte(0x8D);
-                    uint r_remainCap4H = form1.EcReadByte(0x8E);
-                    r_currVoltL = ((r_remainCap4H & 0xFF) << 8) + r_remainCap4L;
-                    uint r_remainCap5L = form1.EcReadByte(0xF1);
-                    uint r_remainCap5H = form1.EcReadByte(0xF0);
-                    r_cell1H = ((r_remainCap5H & 0xFF) << 8) + r_remainCap5L;
-                    uint r_remainCap6L = form1.EcReadByte(0xF3);
-                    uint r_remainCap6H = form1.EcReadByte(0xF2);
-                    r_cell2H = ((r_remainCap6H & 0xFF) << 8) + r_remainCap6L;
-                    uint r_remainCap7L = form1.EcReadByte(0xF5);
-                    uint r_remainCap7H = form1.EcReadByte(0xF4);
-                    r_cell3H = ((r_remainCap7H & 0xFF) << 8) + r_remainCap7L;
+                    uint r_designVoltL = form1.EcReadByte(0x86);
+                    uint r_designVoltH = form1.EcReadByte(0x87);
+                    r_designVolt = ((r_designVoltH & 0xFF) << 8) + r_designVoltL;
+                    uint r_currVoltL = form1.EcReadByte(0x91);
+                    uint r_currVoltH = form1.EcReadByte(0x92);
+                    r_currVolt = ((r_currVoltH & 0xFF) << 8) + r_currVoltL;
+                    uint r_remainCapL = form1.EcReadByte(0x8F);
+                    uint r_remainCapH = form1.EcReadByte(0x90);
+                    r_remainCap = ((r_remainCapH & 0xFF) << 8) + r_remainCapL;
+                    uint r_fullCapL = form1.EcReadByte(0x88);
+                    uint r_fullCapH = form1.EcReadByte(0x89);
+                    r_fullCap = ((r_fullCapH & 0xFF) << 8) + r_fullCapL;
+                    uint r_currentL = form1.EcReadByte(0x8D);
+                    uint r_currentH = form1.EcReadByte(0x8E);
+                    r_current = ((r_currentH & 0xFF) << 8) + r_currentL;
+                    uint r_cell3L = form1.EcReadByte(0xF1);
+                    uint r_cell3H = form1.EcReadByte(0xF0);
+                    r_cell3 = ((r_cell3H & 0xFF) << 8) + r_cell3L;
+                    uint r_cell2L = form1.EcReadByte(0xF3);
+                    uint r_cell2H = form1.EcReadByte(0xF2);
+                    r_cell2 = ((r_cell2H & 0xFF) << 8) + r_cell2L;
+                    uint r_cell1L = form1.EcReadByte(0xF5);
+                    uint r_cell1H = form1.EcReadByte(0xF4);
+                    r_cell1 = ((r_cell1H & 0xFF) << 8) + r_cell1L;
                 }
             }
             else
@@ -195,63 +195,63 @@ namespace EC调试助手
                 {
                     r_rsoc = form1.EcReadByte_4E4F_Direct(0xC493); // 50323
                     r_status = (byte)form1.EcReadByte_4E4F_Direct(0xC480); // 50304
-                    uint r_remainCapLow = form1.EcReadByte_4E4F_Direct(0xC486); // 50310
-                    uint r_remainCapHigh = form1.EcReadByte_4E4F_Direct(0xC487); // 50311
-                    r_remainCapL = ((r_remainCapHigh & 0xFF) << 8) + r_remainCapLow;
-                    uint r_remainCap1L = form1.EcReadByte_4E4F_Direct(0xC491); // 50321
-                    uint r_remainCap1H = form1.EcReadByte_4E4F_Direct(0xC492); // 50322
-                    r_remainCapH = ((r_remainCap1H & 0xFF) << 8) + r_remainCap1L;
-                    uint r_remainCap2L = form1.EcReadByte_4E4F_Direct(0xC48F); // 50319
-                    uint r_remainCap2H = form1.EcReadByte_4E4F_Direct(0xC490); // 50320
-                    r_fullCapL = ((r_remainCap2H & 0xFF) << 8) + r_remainCap2L;
-                    uint r_remainCap3L = form1.EcReadByte_4E4F_Direct(0xC488); // 50312
-                    uint r_remainCap3H = form1.EcReadByte_4E4F_Direct(0xC489); // 50313
-                    r_fullCapH = ((r_remainCap3H & 0xFF) << 8) + r_remainCap3L;
-                    uint r_remainCap4L = form1.EcReadByte_4E4F_Direct(0xC48D); // 50317
-                    uint r_remainCap4H = form1.EcReadByte_4E4F_Direct(0xC48E); // 50318
-                    r_currVoltL = ((r_remainCap4H & 0xFF) << 8) + r_remainCap4L;
+                    uint r_designVoltL = form1.EcReadByte_4E4F_Direct(0xC486); // 50310
+                    uint r_designVoltH = form1.EcReadByte_4E4F_Direct(0xC487); // 50311
+                    r_designVolt = ((r_designVoltH & 0xFF) << 8) + r_designVoltL;
+                    uint r_currVoltL = form1.EcReadByte_4E4F_Direct(0xC491); // 50321
+                    uint r_currVoltH = form1.EcReadByte_4E4F_Direct(0xC492); // 50322
+                    r_currVolt = ((r_currVoltH & 0xFF) << 8) + r_currVoltL;
+                    uint r_remainCapL = form1.EcReadByte_4E4F_Direct(0xC48F); // 50319
+                    uint r_remainCapH = form1.EcReadByte_4E4F_Direct(0xC490); // 50320
+                    r_remainCap = ((r_remainCapH & 0xFF) << 8) + r_remainCapL;
+                    uint r_fullCapL = form1.EcReadByte_4E4F_Direct(0xC488); // 50312
+                    uint r_fullCapH = form1.EcReadByte_4E4F_Direct(0xC489); // 50313
+                    r_fullCap = ((r_fullCapH & 0xFF) << 8) + r_fullCapL;
+                    uint r_currentL = form1.EcReadByte_4E4F_Direct(0xC48D); // 50317
+                    uint r_currentH = form1.EcReadByte_4E4F_Direct(0xC48E); // 50318
+                    r_current = ((r_currentH & 0xFF) << 8) + r_currentL;
                     // In this mode the cells come from 0xD100..0xD105 instead of 0xC4F0..0xC4F5,
                     // with the same high-byte-first order.
-                    uint r_remainCap5L = form1.EcReadByte_4E4F_Direct(0xD101); // 53505
-                    uint r_remainCap5H = form1.EcReadByte_4E4F_Direct(0xD100); // 53504
-                    r_cell1H = ((r_remainCap5H & 0xFF) << 8) + r_remainCap5L;
-                    uint r_remainCap6L = form1.EcReadByte_4E4F_Direct(0xD103); // 53507
-                    uint r_remainCap6H = form1.EcReadByte_4E4F_Direct(0xD102); // 53506
-                    r_cell2H = ((r_remainCap6H & 0xFF) << 8) + r_remainCap6L;
-                    uint r_remainCap7L = form1.EcReadByte_4E4F_Direct(0xD105); // 53509
-                    uint r_remainCap7H = form1.EcReadByte_4E4F_Direct(0xD104); // 53508
-                    r_cell3H = ((r_remainCap7H & 0xFF) << 8) + r_remainCap7L;
+                    uint r_cell3L = form1.EcReadByte_4E4F_Direct(0xD101); // 53505
+                    uint r_cell3H = form1.EcReadByte_4E4F_Direct(0xD100); // 53504
+                    r_cell3 = ((r_cell3H & 0xFF) << 8) + r_cell3L;
+                    uint r_cell2L = form1.EcReadByte_4E4F_Direct(0xD103); // 53507
+                    uint r_cell2H = form1.EcReadByte_4E4F_Direct(0xD102); // 53506
+                    r_cell2 = ((r_cell2H & 0xFF) << 8) + r_cell2L;
+                    uint r_cell1L = form1.EcReadByte_4E4F_Direct(0xD105); // 53509
+                    uint r_cell1H = form1.EcReadByte_4E4F_Direct(0xD104); // 53508
+                    r_cell1 = ((r_cell1H & 0xFF) << 8) + r_cell1L;
                 }
                 else
                 {
                     r_rsoc = form1.EcReadByte(0x93);
                     r_status = form1.EcReadByte(0x80);
-                    uint r_remainCapLow = form1.EcReadByte(0x86);
-                    uint r_remainCapHigh = form1.EcReadByte(0x87);
-                    r_remainCapL = ((r_remainCapHigh & 0xFF) << 8) + r_remainCapLow;
-                    uint r_remainCap1L = form1.EcReadByte(0x91);
-                    uint r_remainCap1H = form1.EcReadByte(0x92);
-                    r_remainCapH = ((r_remainCap1H & 0xFF) << 8) + r_remainCap1L;
-                    uint r_remainCap2L = form1.EcReadByte(0x8F);
-                    uint r_remainCap2H = form1.EcReadByte(0x90);
-                    r_fullCapL = ((r_remainCap2H & 0xFF) << 8) + r_remainCap2L;
-                    uint r_remainCap3L = form1.EcReadByte(0x88);
-                    uint r_remainCap3H = form1.EcReadByte(0x89);
-                    r_fullCapH = ((r_remainCap3H & 0xFF) << 8) + r_remainCap3L;
-                    uint r_remainCap4L = form1.EcReadByte(0x8D);
-                    uint r_remainCap4H = form1.EcReadByte(0x8E);
-                    r_currVoltL = ((r_remainCap4H & 0xFF) << 8) + r_remainCap4L;
+                    uint r_designVoltL = form1.EcReadByte(0x86);
+                    uint r_designVoltH = form1.EcReadByte(0x87);
+                    r_designVolt = ((r_designVoltH & 0xFF) << 8) + r_designVoltL;
+                    uint r_currVoltL = form1.EcReadByte(0x91);
+                    uint r_currVoltH = form1.EcReadByte(0x92);
+                    r_currVolt = ((r_currVoltH & 0xFF) << 8) + r_currVoltL;
+                    uint r_remainCapL = form1.EcReadByte(0x8F);
+                    uint r_remainCapH = form1.EcReadByte(0x90);
+                    r_remainCap = ((r_remainCapH & 0xFF) << 8) + r_remainCapL;
+                    uint r_fullCapL = form1.EcReadByte(0x88);
+                    uint r_fullCapH = form1.EcReadByte(0x89);
+                    r_fullCap = ((r_fullCapH & 0xFF) << 8) + r_fullCapL;
+                    uint r_currentL = form1.EcReadByte(0x8D);
+                    uint r_currentH = form1.EcReadByte(0x8E);
+                    r_current = ((r_currentH & 0xFF) << 8) + r_currentL;
                     // EcReadByteEx takes indexes 0 to 5 here; as in the other cell reads, the even
                     // index holds the high byte.
-                    uint r_remainCap5L = form1.EcReadByteEx(0x1); // Cell 1 Low
-                    uint r_remainCap5H = form1.EcReadByteEx(0x0); // Cell 1 High
-                    r_cell1H = ((r_remainCap5H & 0xFF) << 8) + r_remainCap5L;
-                    uint r_remainCap6L = form1.EcReadByteEx(0x3); // Cell 2 Low
-                    uint r_remainCap6H = form1.EcReadByteEx(0x2); // Cell 2 High
-                    r_cell2H = ((r_remainCap6H & 0xFF) << 8) + r_remainCap6L;
-                    uint r_remainCap7L = form1.EcReadByteEx(0x5); // Cell 3 Low
-                    uint r_remainCap7H = form1.EcReadByteEx(0x4); // Cell 3 High
-                    r_cell3H = ((r_remainCap7H & 0xFF) << 8) + r_remainCap7L;
+                    uint r_cell3L = form1.EcReadByteEx(0x1); // Cell 3 Low
+                    uint r_cell3H = form1.EcReadByteEx(0x0); // Cell 3 High
+                    r_cell3 = ((r_cell3H & 0xFF) << 8) + r_cell3L;
+                    uint r_cell2L = form1.EcReadByteEx(0x3); // Cell 2 Low
+                    uint r_cell2H = form1.EcReadByteEx(0x2); // Cell 2 High
+                    r_cell2 = ((r_cell2H & 0xFF) << 8) + r_cell2L;
+                    uint r_cell1L = form1.EcReadByteEx(0x5); // Cell 1 Low
+                    uint r_cell1H = form1.EcReadByteEx(0x4); // Cell 1 High
+                    r_cell1 = ((r_cell1H & 0xFF) << 8) + r_cell1L;
                 }
             }
 
@@ -267,12 +267,12 @@ namespace EC调试助手
 
             // 添加到ListView
             AddBatteryLog(DateTime.Now, powerStatus,
-                r_remainCapH.ToString() + "mV",
-                ((uint)r_cell3H).ToString() + " mV",
-                ((uint)r_cell2H).ToString() + " mV",
-                ((uint)r_cell1H).ToString() + " mV",
-                ((uint)r_fullCapL).ToString() + "mAH",
-                ((uint)r_fullCapH).ToString() + "mAH",
+                r_currVolt.ToString() + "mV",
+                r_cell1.ToString() + " mV",
+                r_cell2.ToString() + " mV",
+                r_cell3.ToString() + " mV",
+                r_remainCap.ToString() + "mAH",
+                r_fullCap.ToString() + "mAH",
                 r_rsoc.ToString() + "%");
 
             // 保存逻辑 - 使用持久文件名
@@ -281,18 +281,16 @@ namespace EC调试助手
                 new LogEntry
                 {
                     // This line takes its own DateTime.Now, so the CSV timestamp can differ
-                    // slightly from the list's. Variable names do not follow the fields:
-                    // r_remainCapH fills the current voltage, r_fullCapL the remaining capacity
-                    // and r_fullCapH the full capacity. Keep these values in step with the
+                    // slightly from the list's. Keep these values in step with the
                     // AddBatteryLog arguments above.
                     Timestamp = DateTime.Now,
                     PowerStatus = powerStatus,
-                    CurrentVoltage = r_remainCapH.ToString() + "mV",
-                    Cell1Voltage = ((uint)r_cell3H).ToString() + " mV",
-                    Cell2Voltage = ((uint)r_cell2H).ToString() + " mV",
-                    Cell3Voltage = ((uint)r_cell1H).ToString() + " mV",
-                    RemainingCapacity = ((uint)r_fullCapL).ToString() + "mAH",
-                    FullChargeCapacity = ((uint)r_fullCapH).ToString() + "mAH",
+                    CurrentVoltage = r_currVolt.ToString() + "mV",
+                    Cell1Voltage = r_cell1.ToString() + " mV",
+                    Cell2Voltage = r_cell2.ToString() + " mV",
+                    Cell3Voltage = r_cell3.ToString() + " mV",
+                    RemainingCapacity = r_remainCap.ToString() + "mAH",
+                    FullChargeCapacity = r_fullCap.ToString() + "mAH",
                     rsoc = r_rsoc.ToString() + "%"
                 }
             };
