@@ -79,7 +79,7 @@ namespace EC调试助手
             button_stop.Text = isZh ? "停止" : "Stop";
         }
 
-        private void AddBatteryLog(DateTime time, string CpuDtsTemp, string CpuSenTemp, string AmbientSenTemp, string ChargerSenTemp, string PdSenTemp,
+        private void AddFanLog(DateTime time, string CpuDtsTemp, string CpuSenTemp, string AmbientSenTemp, string ChargerSenTemp, string PdSenTemp,
 string BatSenTemp, string Fan1Rpm, string Fan2Rpm, string dcr6, string dcr7)
         {
             // Same layout as the battery window: a data row, then a blank separator, then a scroll
@@ -229,7 +229,7 @@ string BatSenTemp, string Fan1Rpm, string Fan2Rpm, string dcr6, string dcr7)
             }
 
             // 添加到ListView
-            AddBatteryLog(DateTime.Now, CpuDtsTemp.ToString(), CpuSenTemp.ToString(), AmbientSenTemp.ToString(), ChargerSenTemp.ToString(), PdSenTemp.ToString(), BatSenTemp.ToString(),
+            AddFanLog(DateTime.Now, CpuDtsTemp.ToString(), CpuSenTemp.ToString(), AmbientSenTemp.ToString(), ChargerSenTemp.ToString(), PdSenTemp.ToString(), BatSenTemp.ToString(),
               Fan1Rpm.ToString(), Fan2Rpm.ToString(), dcr6.ToString(), dcr7.ToString());
 
         }
