@@ -144,7 +144,7 @@ namespace EC调试助手
             {
                 return EcRw.EcRead(addr, EC_COMMAND, EC_DATA);
             }
-            return EcRw.EcRead((byte)0x91, addr, EC_COMMAND, EC_DATA);
+            return EcRw.EcRead(0x91, addr, EC_COMMAND, EC_DATA);
         }
 
         /// <summary>直读EC RAM地址 (4E4F)</summary>
@@ -192,13 +192,13 @@ namespace EC调试助手
         /// </summary>
         public string GetCpuInformation()
         {
-            string cpuIter = string.Empty;
+            string cpuName = string.Empty;
             ManagementObjectSearcher mos = new ManagementObjectSearcher("SELECT * FROM Win32_Processor");
             foreach (ManagementObject mo in mos.Get())
             {
-                cpuIter = mo["Name"].ToString();
+                cpuName = mo["Name"].ToString();
             }
-            return cpuIter;
+            return cpuName;
         }
         /// <summary>
         /// Major and minor are formatted as decimal numbers, so bytes 0x01 and 0x0A give "1.10". Both
@@ -216,8 +216,8 @@ namespace EC调试助手
                 }
                 else
                 {
-                    ecVersionMaster = EcReadByte((byte)0x04, (byte)0x00);
-                    ecVersionSlave = EcReadByte((byte)0x04, (byte)0x01);
+                    ecVersionMaster = EcReadByte(0x04, 0x00);
+                    ecVersionSlave = EcReadByte(0x04, 0x01);
                 }
                 return $"{ecVersionMaster}.{ecVersionSlave}";
             }
@@ -231,8 +231,8 @@ namespace EC调试助手
                 }
                 else
                 {
-                    ecVersionMaster = EcReadByte((byte)0x04, (byte)0x00);
-                    ecVersionSlave = EcReadByte((byte)0x04, (byte)0x01);
+                    ecVersionMaster = EcReadByte(0x04, 0x00);
+                    ecVersionSlave = EcReadByte(0x04, 0x01);
                 }
                 return $"{ecVersionMaster}.{ecVersionSlave}";
             }
